@@ -1,0 +1,232 @@
+using MapsterMapper;
+using Newtonsoft.Json;
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Threading.Tasks;
+using AngleSharp;
+using AngleSharp.Dom;
+using AngleSharp.Html;
+using AngleSharp.Html.Dom;
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.WinForms;
+using WebView2.DevTools.Dom;
+using Obsalin.Shared;
+using Sunny.UI;
+using Serenity.Services;
+using File = System.IO.File;
+
+namespace Obsalin
+{
+    public partial class FrmAllhomesComAu : FrmWithCallBack
+    {
+        private async Task ScrapePage2()
+        {
+            int sile = 0;
+
+            var dr = new DataList();
+
+            try
+            {
+                while (true)
+                {
+                    await Task.Delay(5000);
+
+                    sile = 2;
+
+                    if (IsDevelopment)
+                    {
+                        App.IsiListKode(ToolId, 197, @"⢒⢰⢡⢙⢼⢦⢡⢊⢖⢺⢻⢡⢴⢼⢻⢰⢧⢙⢼⢦⢡", "");
+                    }
+
+                    var ids = App.ProsesCode(ToolId, @"");
+
+                    if (ids.IsNullOrEmpty())
+                    {
+                        ids = "";
+                    }
+
+                    var results = await Driver.WaitForXPathAsync(ids);
+
+                    if (results == null)
+                    {
+                        AddLog("", "禢禅禍禄", true);
+
+                        StopScrape();
+                        return;
+                    }
+                    sile = 3;
+
+                    if (IsDevelopment)
+                    {
+                        App.IsiListKode(ToolId, 197, @"", "");
+                    }
+
+                    var other = App.ProsesCode(ToolId, "");
+
+                    if (other.IsNullOrEmpty())
+                    {
+                        other = "";
+                    }
+
+                    var children = await results.XPathAsync(other);
+
+                    if (children.Length == 0)
+                    {
+                        AddLog("", "慚慽慵慼", true);
+
+                        StopScrape();
+                    }
+
+                    sile = 4;
+
+                    foreach (var item in children)
+                    {
+                        if (Session.Targets.Count < Session.TargetLimit)
+                        {
+                            await item.EvaluateFunctionAsync("e=>e.getAttribute('href')");
+
+                            sile = 5;
+
+                            if (IsDevelopment)
+                            {
+                                App.IsiListKode(ToolId, 197, @"", "");
+                                App.IsiListKode(ToolId, 197, @"", "");
+                            }
+                            var dri = App.ProsesCode(ToolId, "");
+
+                            if (dri.IsNullOrEmpty())
+                            {
+                                dri = "";
+                            }
+                            var urlPath = App.ProsesCode(ToolId, "ퟝ\uD7FFퟮퟖퟳퟩퟮퟅퟏퟨퟶ");
+
+                            if (urlPath.IsNullOrEmpty())
+                            {
+                                urlPath = "";
+                            }
+                            var driversList = await item.XPathAsync(dri);
+                            var urlList = await item.XPathAsync(urlPath);
+
+                            if (driversList.Length > 0)
+                            {
+                                dr.Name = await driversList[0].EvaluateFunctionAsync<string>(@"watas", driversList[0]);
+                            }
+
+                            if (urlList.Length != 0 && urlList[0] != null)
+                            {
+                                dr.Url = await urlList[0].EvaluateFunctionAsync<string>(@"watas", urlList[0]);
+                            }
+
+                            sile = 7;
+
+                            if (string.IsNullOrEmpty(dr.Url) == false)
+                            {
+                                sile = 8;
+
+                                var extId = new Uri(dr.Url).Segments.Last().Trim('/');
+
+                                if (Session.Targets.Count(x => x.ExtId == extId) == 0)
+                                {
+                                    Session.Targets.Add(new LeadTarget(extId, dr.Name, dr.Url, ToolCode, Session.SearchKeyword));
+                                }
+                            }
+                        }
+                    }
+
+                    #region PAGING
+                    sile = 9;
+
+                    if (Session.IsDebug)
+                    {
+                        AddLog(string.Format("", Session.Page, children.Length, Session.Targets.Count), "鴜鴻鴳鴺", true);
+                    }
+
+                    sile = 11;
+
+                    if (Session.Targets.Count < Session.TargetLimit)
+                    {
+                        if (IsDevelopment)
+                        {
+                            App.IsiListKode(ToolId, 197, @"", "");
+                        }
+
+                        var pagination1 = App.ProsesCode(ToolId, @"");
+
+                        if (pagination1.IsNullOrEmpty())
+                        {
+                            pagination1 = "ƜƜǀǃǒǝǨǳǗǒǇǒƞǇǖǀǇǚǗƎƔǃǒǔǚǝǒǇǜǁƞǃǒǔǖƞǑǆǇǇǜǝƔǮ";
+                        }
+
+                        sile = 12;
+
+                        var nextButton = await Driver.FindElementSafe(pagination1, true);
+
+                        if (nextButton != null)
+                        {
+                            sile = 13;
+
+                            var next = await nextButton.EvaluateFunctionAsync<string>(@"e => e.textContent", nextButton);
+
+                            sile = 14;
+
+                            var pg = int.Parse(next) + 1;
+                            next = pg.ToString();
+
+                            if (IsDevelopment)
+                            {
+                                App.IsiListKode(ToolId, 197, @"", "" + next + "圛坡");
+                            }
+
+                            sile = 15;
+
+                            var one = App.ProsesCode(ToolId, "");
+
+                            if (one.IsNullOrEmpty())
+                            {
+                                one = "" + next + "ឳ៉";
+                            }
+                            else if (one.Contains(@""))
+                            {
+                                one = one.Replace(@"", next);
+                            }
+
+                            var pagin = await Driver.FindElementSafe(one != null ? one : "", true);
+
+                            if (pagin != null)
+                            {
+                                sile = 16;
+
+                                await pagin.EvaluateFunctionAsync("e=>e.scrollIntoView" + "({ behavior: 'smooth' })");
+
+                                var sic = new RandomGenerator().RandomNumber(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
+
+                                await Task.Delay(sic * 3000);
+
+                                await pagin.EvaluateFunctionAsync("૯પષ\u0AB4પ૯ત૩૦ૣ૩ૡઢણ");
+
+                                Session.Page += 1;
+
+                                continue;
+                            }
+
+                            AddLog(Sunny.UI.BaseConfig<CT>.Current.LimitResults, "働僪僢僫", true);
+                        }
+                        else
+                        {
+                            AddLog(Sunny.UI.BaseConfig<CT>.Current.LimitResults, "幧幀幈幁", true);
+                        }
+                    }
+                    #endregion
+
+                    break;
+                }
+            }
+            catch (Exception ex)
+            {
+                AddLog($"{sile}:{ex.Message}", "Ⴎ႙႙ႄ႙", true);
+            }
+        }
+    }
+}
