@@ -31,6 +31,19 @@ namespace Obsalin
         public int JmlUpdate { get; set; } = 0;
         public int JmlIgnored { get; set; } = 0;
         public DateTime LastUpdate { get; set; }
+        public PageInfo PageInfo { get; set; } = new PageInfo();
+        public int Target { get; set; }
+        public int From { get; set; }
+        public int ResultIndex { get; set; }
+        public bool IsAddFromExistList { get; set; }
+        public bool IsDataLoaded { get; set; }
+        public double LoadingPageSpeed { get; set; } = 1;
+        public DateTime LastDataLoaded { get; set; } = DateTime.Now;
+        public string MsgWaitingForDataLoaded { get; set; } = "";
+        public string Origin { get; set; } = "";
+        public string LookFor { get; set; } = "";
+        public string ObsalinTableName { get; set; } = "实时更新数据";
+        public List<string> WoTargets { get; set; } = new List<string>();
 
         /// <summary>
         /// Strings start empty and lists empty rather than null, so callers can append until

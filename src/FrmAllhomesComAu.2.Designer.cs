@@ -26,7 +26,7 @@ namespace Obsalin
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponent()
+        private void InitializeComponent2()
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmAllhomesComAu));
@@ -450,20 +450,14 @@ this.Setting.ImageIndex = 2;
         }
 
         #endregion
-        private Sunny.UI.UIButton BtnActions;
-        private System.Timers.Timer timerSaveSetting;
-        private Sunny.UI.UIButton BtnProses;
-        private Sunny.UI.UIProgressIndicator Waiting;
         private System.Windows.Forms.TreeView treeTargetColumn;
         private Sunny.UI.UIPanel uiPanel4;
-        private AxLog Log;
         private System.Windows.Forms.ImageList imgList;
         private System.Windows.Forms.ImageList imgListLeadingPage;
         private System.Windows.Forms.Panel pnlMainPage;
         private Sunny.UI.UITooltip uiTooltip1;
         private System.Windows.Forms.RichTextBox Html;
         private Sunny.UI.UISymbolButton BtnClearUser;
-        private System.Windows.Forms.Timer TimerWaiting;
         private Sunny.UI.UIButton BtnResetProses;
         private System.Windows.Forms.Panel panel1;
         public Sunny.UI.UITabControl uiTab1;
@@ -473,7 +467,6 @@ this.Setting.ImageIndex = 2;
         private System.Windows.Forms.ToolStripMenuItem btnInfoTimeline;
         private System.Windows.Forms.ToolStripMenuItem btnSettings;
         private Sunny.UI.UIPanel uiPanel7;
-        private Sunny.UI.UIProcessBar Progres;
         private Sunny.UI.UIPanel uiPanel9;
         private Sunny.UI.UILine lblMaklumat;
         private Sunny.UI.UIPanel uiPanel3;

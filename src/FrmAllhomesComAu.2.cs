@@ -4,7 +4,6 @@ using System.Threading;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using Sunny.UI;
-using Obsalin.OwNet;
 using Newtonsoft.Json;
 using Mapster;
 using System.Windows.Forms;
@@ -54,7 +53,7 @@ namespace Obsalin
 			MnClearCache.Text =lang.ClearCache;
 			MnTest.Text =lang.Test;
 			TabProcess.Text =lang.Process;
-			TabResult.Text =lang.Results;
+			TabResultPage.Text =lang.Results;
 			TabLogs.Text =lang.Logs;
 			Log?.Translate();
 			Result?.Translate();
@@ -123,7 +122,7 @@ namespace Obsalin
 							if (Stopped || Abort || ProcessHadFinish) {
 								return false;
 							};
-							int ID =10000*PageArg_ID+Results.RowsCount+1;
+							int ID =10000*PageArg_ID+Result.RowsCount+1;
 							AddToList(item,ID);
 							return true;
 						});
@@ -203,11 +202,11 @@ namespace Obsalin
 					TAHomesFamilyDetailInput data =JsonConvert.DeserializeObject<TAHomesFamilyDetailInput>(detailinp.fn(detailinp.parse,html));
 					bool added =(bool)Invoke(() =>
 					{
-						if (Abort||Stopped||DetailHadFinish||this == null||Results == null||Results.InvokeRequired||IsOverload()) {
+						if (Abort||Stopped||DetailHadFinish||this == null||Result == null||Result.InvokeRequired||IsOverload()) {
 							_cw.WebResourceResponseReceived -=readWebTitleDetail;
 							return false;
 						};
-						foreach (AxScrape.AddRequiredColumn a in Results.AddRequiredColumns) {
+						foreach (AxScrape.AddRequiredColumn a in Result.AddRequiredColumns) {
 							if (a.Column == "PRICE") {
 								a(data);
 							}
@@ -304,12 +303,5 @@ namespace Obsalin
 		
 		#endregion
 		
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null) {
-				components.Dispose();
-			};
-			base.Dispose(disposing);
-		}
 	}
 }

@@ -1,7 +1,5 @@
 using Mapster;
 using Newtonsoft.Json;
-using Obsalin.Core;
-using Serenity;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
@@ -386,7 +384,7 @@ namespace Obsalin
                             Session.Targets.RemoveAll(x => x.Url == Dt.Url);
                             Result.AddData(Dt);
 
-                            var tabRes = new TabResult();
+                            var tabRes = new TabResultColumns();
                             tabRes.Name = 250;
                             tabRes.Phone = 150;
                             tabRes.City = 170;

@@ -12,9 +12,7 @@ using AngleSharp.Html.Dom;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using WebView2.DevTools.Dom;
-using Obsalin.Shared;
 using Sunny.UI;
-using Serenity.Services;
 using File = System.IO.File;
 
 namespace Obsalin

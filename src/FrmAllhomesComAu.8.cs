@@ -9,20 +9,6 @@ namespace Obsalin
 {
     public partial class FrmAllhomesComAu : FrmWithCallBack
     {
-        private async void FrmAllhomesComAu_Load(object sender, EventArgs e)
-        {
-            if (ShowAskDialog(C6Defs.cc5cd5c19e4e4693aa07398e5d923745, Module1.SERT("ﻂﻱﻦﺣﻰﻶﻱﻦﺣﻧﻦﻯﻦﻷﻦﺣﻡﻱﻬﻴﻰﻦﻱﺣﻠﻢﻠﻫﻦﺼ", 1630207619), UIStyle.Orange, false))
-            {
-                var href = await WebView2Helper.ClearCache(Browser.WebView);
-                if (!string.IsNullOrEmpty(href))
-                {
-                    string message = BaseConfig<CT>.Current.Successfully;
-                    UIMessageTip.ShowOk(message, -1, null, null, false);
-                    await Browser.NavigateToAsync(href);
-                }
-            }
-        }
-
         private async void ExtractDetail()
         {
             int step = 0;

@@ -35,7 +35,7 @@ public partial class FrmAllhomesComAu
         IsLoadImages = new UICheckBox();
         BtnProses = new UIButton();
         Progres = new UIProcessBar();
-        TabResult = new TabPage();
+        TabResultPage = new TabPage();
         TabLogs = new TabPage();
         TimerWaiting = new System.Windows.Forms.Timer(components);
         MnActions = new UIContextMenuStrip();
@@ -76,7 +76,7 @@ public partial class FrmAllhomesComAu
         // 
         Tab1.Alignment = TabAlignment.Bottom;
         Tab1.Controls.Add(TabProcess);
-        Tab1.Controls.Add(TabResult);
+        Tab1.Controls.Add(TabResultPage);
         Tab1.Controls.Add(TabLogs);
         Tab1.Dock = DockStyle.Fill;
         Tab1.DrawMode = TabDrawMode.OwnerDrawFixed;
@@ -503,12 +503,12 @@ public partial class FrmAllhomesComAu
         // 
         // TabResult
         // 
-        TabResult.BackColor = Color.FromArgb(238, 251, 250);
-        TabResult.Location = new System.Drawing.Point(0, 0);
-        TabResult.Name = "TabResult";
-        TabResult.Size = new System.Drawing.Size(200, 60);
-        TabResult.TabIndex = 1;
-        TabResult.Text = "";
+        TabResultPage.BackColor = Color.FromArgb(238, 251, 250);
+        TabResultPage.Location = new System.Drawing.Point(0, 0);
+        TabResultPage.Name = "TabResult";
+        TabResultPage.Size = new System.Drawing.Size(200, 60);
+        TabResultPage.TabIndex = 1;
+        TabResultPage.Text = "";
         // 
         // TabLogs
         // 

@@ -1,7 +1,5 @@
 using AngleSharp.Html.Parser;
 using Newtonsoft.Json;
-using Serenity;
-using Shared;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
@@ -16,7 +14,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WebView2.DevTools.Dom;
-using Z.ExtensionMethods;
 
 namespace Obsalin
 {
@@ -25,7 +22,7 @@ namespace Obsalin
     public partial class FrmAllhomesComAu : FrmWithCallBack
     {
         public Account Account;
-        public object FrmMenu;
+        public dynamic FrmMenu;
         public int ToolId = 894;
         public string ToolCode = Module1.SERT("ટલલશ\u0AB1ળ\u0ABBભઝ\u0AB1ળટફ", 1485310686);
         public string ToolName = "";
@@ -37,12 +34,12 @@ namespace Obsalin
         private AxScrape Result;
         private AxBrowser Browser;
         private AppSession Session;
-        private WebView2DevToolsContext Driver;
+        private WebView2DevToolsContext Driver => Browser?.Driver;
         private bool IsLastSessionNotCompleted = false;
         private DateTime LastUpdateSession = DateTime.Now;
         private List<string> LstStr = new List<string>();
         private readonly HtmlParser Parser = new HtmlParser();
-        private readonly System.Timers.Timer timerSaveSetting = new System.Timers.Timer
+        private System.Timers.Timer timerSaveSetting = new System.Timers.Timer
         {
             Interval = 30000, Enabled = false
         };
@@ -53,6 +50,7 @@ namespace Obsalin
 
         public FrmAllhomesComAu(Account account, object frmMenu)
         {
+            InitializeComponent2();
             InitializeComponent();
             SetupForm(account, (dynamic)frmMenu);
         }
@@ -92,6 +90,7 @@ namespace Obsalin
                     Session.PageInfo.TotalPage = Session.PageInfo.GetTotalPage(Session.PageInfo.OffsetBeforeReload);
                 }
                 Session.PageInfo.IsOnNextPage = true;
+                ContinueLastProcess();
             }));
         }
         private async void BtnAddList_Click(object sender, EventArgs e)
@@ -252,9 +251,9 @@ namespace Obsalin
         }
         private async void Category_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Sunny.UI.UIMessageTip.ShowAsync(Category.SelectedValue, 2000);
+            Sunny.UI.UIMessageTip.ShowAsync(Category.Text, 2000);
 
-            Session.Category = Category.SelectedValue;
+            Session.Category = Category.Text;
 
             if (Browser?.WebView is { } wv && wv.InvokeRequired) wv.Invoke(new Action(() => Browser.WebView.Source = new Uri(UrlUtama + $"/?channel={GetCategoryId(Session.Category)}")));
 
@@ -397,7 +396,7 @@ namespace Obsalin
                     var btns = Driver.QuerySelectors("servlets-compareButton");
                     HandleOnNextPage();
 
-                    var urlss = Driver.Network.Requests.Where(x => x.Source.Contains(Url)).OrderBy(x => x.StartTime).ToArray();
+                    var urlss = Driver.Network.Requests.Where(x => x.Source.Contains(UrlUtama)).OrderBy(x => x.StartTime).ToArray();
                     Sunny.UI.UIMessageTip.Show($"所有{urlss.Length} URL");
                     Thread.Sleep(3000);
 
@@ -442,9 +441,82 @@ namespace Obsalin
         }
         private async void SetupForm(Account account, object frmMenu)
         {
+            int step = 0;
+            try
+            {
+                step = 1;
+                Account = account;
+                FrmMenu = frmMenu;
+                ToolName = Text;
+                Session = new AppSession(ToolCode, ToolName, new AppSettings());
+
+                step = 2;
+                App.GetCols(dt, Account.Code, Account.Id, "活动设置");
+                var TypeName = Convert.ToString(GetType()).Replace("Obsalin.Form", "");
+                var row = dt.Rows.Cast<DataRow>().Select(dr => dr.ItemArray.Select(Convert.ToString).ToList())
+                    .FirstOrDefault(x => x.Count >= 10 && x[4] == TypeName && x[2] == Account.Code && x[1] == Account.Id && x[0] == CategoryChannelId);
+                if (row is { })
+                {
+                    Session = JsonConvert.DeserializeObject<AppSession>(row[3]);
+                    IsLastSessionNotCompleted = Session.IsProcessing || Session.Targets.Count > 0;
+                    Session.IsProcessing = false;
+                }
+                LimitResults.Text = Session.TargetLimit.ToString();
+                IsDebug.Checked = Session.IsDebug;
+
+                step = 3;
+                uiPanel3.Dock = DockStyle.Top;
+                uiPanel3.Controls.Add(BtnResetProses);
+                uiPanel3.Controls.Add(BtnClearUser);
+                BtnResetProses.Dock = DockStyle.Left;
+                BtnClearUser.Dock = DockStyle.Right;
+                panel1.AutoSize = false;
+                panel1.Dock = DockStyle.Bottom;
+                panel1.Height = 160;
+                uiTab1.Dock = DockStyle.Fill;
+                treeTargetColumn.Dock = DockStyle.Fill;
+                Setting.Controls.Add(treeTargetColumn);
+                pnlMainPage.Visible = false;
+                uiPanel3.BringToFront();
+                MainContainer.BringToFront();
+                Log.Dock = DockStyle.Fill;
+                TabLogs.Controls.Add(Log);
+                Result = new AxScrape { Dock = DockStyle.Fill };
+                TabResultPage.Controls.Add(Result);
+                Log.Datas = Session.Logs;
+                Result.Datas = Session.Results;
+                SaveToList.Items.Add("Results");
+                SaveToList.SelectedIndex = 0;
+
+                step = 4;
+                App.TranslateForms.Add(this);
+                TranslateForm();
+                if (row is { } && Category.Items.Contains(row[5])) Category.SelectedItem = row[5];
+                SetupBrowser();
+                InitFilterUrls();
+
+                step = 5;
+                timerSaveSetting.Elapsed += (s, e) =>
+                {
+                    if (Session.IsProcessing) SaveSession();
+                };
+                timerSaveToDb.Elapsed += OnTimerSaveToDb;
+                Result.OpenUrl += OnResultOpenUrl;
+                Result.HomeMouseClick += PilihLead_HomeMouseClick;
+                Result.HomeCliclked += PilihLead_HomeCliclked;
+                Result._TabResult += tabResult__TabResult;
+                Result._PilihSemua += tabResult__PilihSemua;
+                FormClosing += FrmAllhomesComAu_FormClosing;
+                AddLog($"Setup {ToolName}: {Account.Email}", "Setup");
+            }
+            catch (Exception ex)
+            {
+                AddLog($"({step}) {ex.Message}", "Error", true);
+            }
             await Task.Factory.StartNew(() =>
             {
             });
+            await RunAutomation();
         }
         private void SetupBrowser()
         {
@@ -477,6 +549,7 @@ namespace Obsalin
                 Browser.DriverInitiated += OnDriverInitiated;
                 Browser.ResponseFiltered += OnResponseFiltered;
                 ix = 3;
+                MainContainer.Panel1.Controls.Clear();
                 MainContainer.Panel1.Controls.Add(Browser.WebView);
             }
             catch (Exception ex)
@@ -514,16 +587,17 @@ namespace Obsalin
                 catch { }
             }));
         }
-        public async void SaveSession(bool SaveData = false)
+        public override async void SaveSession(bool SaveData = false)
         {
-            await Task.Factory.StartNew(() =>
+            SaveSessionData(SaveData);
+            await (SavingTask = Task.Factory.StartNew(() =>
                  {
                      try
                      {
                      Invoke(new Action(() =>
                      {
                          Session.TargetLimit = !string.IsNullOrEmpty(this.LimitResults.Text) ? Convert.ToInt32(this.LimitResults.Text) : 1;
-                         Session.Category = GetCategoryId(Category.SelectedValue.GetAttr("code"));
+                         Session.Category = GetCategoryId(Category.Text.GetAttr("code"));
                          if (SaveData)
                          {
                              Session.LoadingPageSpeed = this.LoadingPageSpeed;
@@ -537,7 +611,7 @@ namespace Obsalin
                      Session.Origin = "会话保存";
                      if (SaveData) Session.PageInfo.IsOnDataLoaded = false;
 
-                     App.GetCols(dt, this.Account.Code, this.Account.Id, "缓存");
+                     App.GetCols(dt, this.Account.Code, this.Account.Id, "活动设置");
 
                      var FilePath = Cfg.PathData + @"\活动设置.csv";
                      var ToolName = Convert.ToString(GetType()).Replace("Obsalin.Form", "");
@@ -567,10 +641,7 @@ namespace Obsalin
                          {
                              if (index == 0)
                              {
-                                 if (string.IsNullOrEmpty(row2.Values[6]))
-                                 {
-                                     row2.Values[6] = GetCategoryName(Category.SelectedValue);
-                                 }
+                                 row2.Values[5] = GetCategoryName(Category.Text);
                                  b = row2;
                              }
                              else
@@ -584,10 +655,8 @@ namespace Obsalin
                          b.Values[3] = jsonSettings;
                          if (SaveData) b.Values[9] = jsonPageInfo;
 
-                         DateTime utcDate = DateTime.ParseExact(b.Values[6],
-                             ObsalinExtension.ForSorting,
-                             System.Globalization.CultureInfo.InvariantCulture);
-                         TimeZoneInfo cstZone = TimeZoneInfo.FindSystemTimeZoneById("AUS Eastern Standard Time");
+                         DateTime utcDate = DateTime.UtcNow;
+                         TimeZoneInfo cstZone = TimeZoneInfo.FindSystemTimeZoneById(Environment.OSVersion.Platform == PlatformID.Win32NT ? "AUS Eastern Standard Time" : "Australia/Sydney");
 
                          // output DateTime at timezone
                          DateTime cstTime = TimeZoneInfo.ConvertTime(utcDate, cstZone);
@@ -596,16 +665,17 @@ namespace Obsalin
                      }
                      else
                      {
+                         NewValues.Add(b.Initiate(new[] { CategoryChannelId, Account.Id, Account.Code, jsonSettings, ToolName, GetCategoryName(Category.Text), "", "", "", jsonPageInfo }));
+                     }
                          utilSql.CsvToSql(NewValues);
                          this.AddLog("行", "保存为文件", bold: true);
                          utilSql.SaveToCSV(NewValues, FilePath);
-                     }
                      }
                      catch (Exception ex)
                      {
                          AddLog($"error", $"Config Saving: {ex.Message} {ex.InnerException?.Message}");
                      }
-                 });
+                 }));
         }
         public async void SaveToMyObsaLin()
         {
@@ -613,7 +683,7 @@ namespace Obsalin
             {
                 try
                 {
-                    App.GetCols(dt, this.Account.Code, this.Account.Id, "缓存");
+                    App.GetCols(dt, this.Account.Code, this.Account.Id, "缓存SN");
 
                     var FilePath = Cfg.PathData + @"\缓存SN.csv";
 
@@ -623,8 +693,8 @@ namespace Obsalin
                         NewValues.Add(new DrRow { Values = dr.ItemArray.Select(x => Convert.ToString(x)).ToList() });
                     }
 
-                    var HasCategoryId = NewValues.Any(x => x.Values[0] == CategoryChannelId && x.Values[1] == Account.Id);
-                    var HasResult = (Session.Data is not null && Session.Data.Count > 0);
+                    var HasCategoryId = NewValues.Any(x => x.Values[1] == CategoryChannelId && x.Values[4] == Account.Id);
+                    var HasResult = (Session.Results is not null && Session.Results.Count > 0);
 
                     if (!HasCategoryId && HasResult)
                     {
@@ -662,7 +732,7 @@ namespace Obsalin
                  var random = new Random();
                  var NewLv = new Sunny.UI.UIListView();
 
-                 foreach (var d in Session.ObsalinData.Where(x => !x.Url.IsEmpty()))
+                 foreach (var d in Session.Results.Where(x => !x.Url.IsEmpty()))
                  {
                      var NewItem = new Sunny.UI.UIListViewItem();
                      NewItem.Tag = d;
@@ -679,7 +749,7 @@ namespace Obsalin
                      NewLv.Items.Add(NewItem);
                  }
 
-                 var FilePath = Cfg.PathData + @"\实时更新数据.csv";
+                 var FilePath = Cfg.PathData + $@"\{Session.ObsalinTableName}.csv";
 
                  if (CallFromRefresh)
                  {
@@ -723,11 +793,10 @@ namespace Obsalin
             this.CountNewMessage = 0;
         }
 
-        private System.ComponentModel.IContainer components = null;
         private Sunny.UI.UISplitContainer MainContainer;
         private Sunny.UI.UITabControl Tab1;
         private System.Windows.Forms.TabPage TabProcess;
-        private System.Windows.Forms.TabPage TabResult;
+        private System.Windows.Forms.TabPage TabResultPage;
         private System.Windows.Forms.TabPage TabLogs;
         private Sunny.UI.UIButton BtnProses;
         private Sunny.UI.UICheckBox IsLoadImages;

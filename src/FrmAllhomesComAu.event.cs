@@ -1,12 +1,10 @@
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
-using Serenity.Services;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WebView2.DevTools.Dom;
-using Z.ExtensionMethods;
 
 namespace Obsalin
 {
@@ -48,7 +46,7 @@ namespace Obsalin
         private async void btnTilanjutkan_Click(object sender, EventArgs e)
         {
             IsCriticalLoopRunning = true;
-            btnTilanjutkan.Visible = false;
+            BtnContinue.Visible = false;
 
             if (!Visible)
             {

@@ -2,8 +2,6 @@ using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Serenity;
-using Serenity.Services;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
@@ -11,7 +9,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WebView2.DevTools.Dom;
-using Z.ExtensionMethods;
 using Action = System.Action;
 
 namespace Obsalin
@@ -49,7 +46,7 @@ namespace Obsalin
 
         // 9.
         // animasi proses
-        private async void TimerWaiting_Tick(object sender, EventArgs e)
+        private async void clock_tick(object sender, EventArgs e)
         {
             TimerWaiting.Stop();
 

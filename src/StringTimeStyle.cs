@@ -1,0 +1,8 @@
+namespace Obsalin
+{
+    // How the waiting indicator shows time (hours:minutes:seconds).
+    public enum StringTimeStyle
+    {
+        HHDiMMDiSS
+    }
+}
