@@ -48,3 +48,41 @@ namespace Obsalin.Tests
         }
     }
 }
+
+namespace Obsalin.Tests
+{
+    /// <summary>
+    /// Answers the next dialog that shows, by clicking its button with the given text.
+    /// </summary>
+    public static class Dialogs
+    {
+        public static void Answer(string button)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal) continue;
+                    var b = Find(f, button);
+                    if (b == null) continue;
+                    timer.Stop();
+                    b.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        private static Button Find(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button b && b.Text.Replace("&", "") == text) return b;
+                var found = Find(c, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+    }
+}
