@@ -4,6 +4,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Obsalin;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Obsalin.Tests
 {
     /// <summary>

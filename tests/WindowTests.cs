@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Sunny.UI;
+using Xunit;
+
+namespace Obsalin.Tests
+{
+    public class WindowTests
+    {
+        [Fact]
+        public void SettingsDialogStoresTheFieldsAndKeepsThePasswordEncrypted()
+        {
+            var frm = Tool.Open();
+            var session = Tool.Get<AppSession>(frm, "Session");
+            Dialogs.Answer("OK");
+            var dlg = new FrmAllhomesComAuSetting(session);
+            dlg.Shown += (s, e) =>
+            {
+                Tool.Get<TextBox>(dlg, "Password").Text = "secret";
+                Tool.Get<TextBox>(dlg, "IntervalListMin").Text = "";
+                Tool.Get<ComboBox>(dlg, "PhoneFormat").SelectedIndex = 0;
+                Tool.Get<TextBox>(dlg, "FilterPhoneInitial").Text = "4 5";
+            };
+            dlg.ShowDialog();
+            Assert.True(dlg.IsOK);
+            Assert.Equal(10, session.Cfg.IntervalListMin);
+            Assert.Equal("45", session.Cfg.FilterPhoneInitial);
+            Assert.NotEqual("secret", session.Cfg.Password);
+            Assert.Equal("secret", session.Cfg.Password.DecryptRSA(""));
+            Assert.StartsWith("45XXXXXXXXX", Tool.Get<Label>(dlg, "FilterPhoneInitialInfo").Text);
+            frm.Close();
+        }
+
+        [Fact]
+        public void SettingsResetPutsTheDefaultsBack()
+        {
+            var session = new AppSession("", "", new AppSettings { IntervalDetailMax = 99, Username = "me" });
+            var dlg = new FrmAllhomesComAuSetting(session);
+            dlg.Show();
+            Tool.Get<Button>(dlg, "BtnReset").PerformClick();
+            Assert.Equal("5", Tool.Get<TextBox>(dlg, "IntervalDetailMax").Text);
+            Assert.Equal("", Tool.Get<TextBox>(dlg, "Username").Text);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void FormControlsSetTheSession()
+        {
+            var frm = Tool.Open();
+            var session = Tool.Get<AppSession>(frm, "Session");
+            var limit = Tool.Get<TextBox>(frm, "LimitResults");
+            limit.Text = "3";
+            limit.Text = "abc";
+            Assert.Equal(3, session.TargetLimit);
+            Tool.Get<CheckBox>(frm, "IsDebug").Checked = true;
+            Assert.True(session.IsDebug);
+            Assert.True(Tool.Get<AxBrowser>(frm, "Browser").Cfg.IsDebug);
+            Tool.Get<CheckBox>(frm, "IsLoadImages").Checked = true;
+            Assert.True(Tool.Get<AxBrowser>(frm, "Browser").Cfg.IsAllowImages);
+            var category = Tool.Get<ComboBox>(frm, "Category");
+            category.SelectedIndex = 2;
+            Assert.Equal(category.Text, session.Category);
+            Assert.False(session.IsProcessing);
+            frm.Close();
+        }
+
+        [Fact]
+        public void TargetsTreeLogsTheCheckedTargetsOfTheSelectedNode()
+        {
+            var frm = Tool.Open();
+            var tree = Tool.Get<TreeView>(frm, "treeTargetColumn");
+            var root = tree.Nodes.Add("Targets");
+            root.Nodes.Add(new TreeNode("a") { Tag = new LeadTarget("'a1'", "a", "", "", ""), Checked = true });
+            root.Nodes.Add(new TreeNode("b") { Tag = new LeadTarget("b1", "b", "", "", "") });
+            tree.SelectedNode = root;
+            Tool.Call(tree, "OnDoubleClick", EventArgs.Empty);
+            var log = Tool.Get<AxLog>(frm, "Log").Datas;
+            Assert.Contains(log, x => x.Category == "a1");
+            Assert.DoesNotContain(log, x => x.Category == "b1");
+            frm.Close();
+        }
+
+        [Fact]
+        public void LogoutAsksAndCloses()
+        {
+            var frm = Tool.Open();
+            Dialogs.Answer("No");
+            Tool.Get<Button>(frm, "BtnClearUser").PerformClick();
+            Assert.True(frm.Visible);
+            Dialogs.Answer("Yes");
+            Tool.Get<Button>(frm, "BtnClearUser").PerformClick();
+            Assert.True(frm.IsDisposed || !frm.Visible);
+            Assert.True(Directory.Exists(Path.Combine(App.PathData, "Users", SignIn.GetAccount().Email)));
+        }
+
+        [Fact]
+        public void OtherOptionsSavesThePageAsHtmlInLogs()
+        {
+            var frm = Tool.Open();
+            Dialogs.Answer("保存为HTML格式");
+            Tool.Get<Button>(frm, "BtnOtherOptions").PerformClick();
+            Assert.True(Tool.Pump(() => Directory.Exists(Path.Combine(App.PathData, "Logs")) && Directory.GetFiles(Path.Combine(App.PathData, "Logs"), "Debug_*.html").Length == 1));
+            frm.Close();
+        }
+
+        [Fact]
+        public void TextsComeFromCT()
+        {
+            var frm = Tool.Open();
+            Assert.Equal(BaseConfig<CT>.Current.Category, Tool.Get<Label>(frm, "LblCategory").Text);
+            Assert.Equal(BaseConfig<CT>.Current.Logs, Tool.Get<TabPage>(frm, "TabLogs").Text);
+            var dlg = new FrmAllhomesComAuSetting(Tool.Get<AppSession>(frm, "Session"));
+            Assert.Equal(BaseConfig<CT>.Current.FilterBlockedUrls, Tool.Get<Label>(dlg, "LblFilterUrls").Text);
+            frm.Close();
+        }
+    }
+}
