@@ -51,6 +51,7 @@ namespace Obsalin
                 ShowWaiting(5);
                 AddLog(BaseConfig<CT>.Current.GetList, "Info");
                 await ScrapePage2();
+                Invoke(new Action(ShowTargets));
                 step = 2;
                 if (Session.IsProcessing) await Scrape();
             }
@@ -100,6 +101,18 @@ namespace Obsalin
             if (!Session.PageInfo.IsOnNextPage) return;
             Session.PageInfo.IsOnNextPage = false;
             Session.Page += 1;
+        }
+
+        /// <summary>
+        /// Shows the targets of the list pass in the targets tree, under one node.
+        /// </summary>
+        private void ShowTargets()
+        {
+            treeTargetColumn.Nodes.Clear();
+            var root = treeTargetColumn.Nodes.Add(ToolName);
+            foreach (var t in Session.Targets) root.Nodes.Add(new System.Windows.Forms.TreeNode(t.Name ?? t.Url) { Tag = t });
+            root.Expand();
+            treeTargetColumn.SelectedNode = root;
         }
 
         private void MenuChecked(MenuItem item) => item.IsChecked = true;

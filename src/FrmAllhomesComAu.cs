@@ -493,7 +493,7 @@ namespace Obsalin
                 TranslateForm();
                 if (row is { } && Category.Items.Contains(row[5])) Category.SelectedItem = row[5];
                 SetupBrowser();
-                InitFilterUrls();
+                ShowTargets();
 
                 step = 5;
                 timerSaveSetting.Elapsed += (s, e) =>
@@ -551,6 +551,7 @@ namespace Obsalin
                 ix = 3;
                 MainContainer.Panel1.Controls.Clear();
                 MainContainer.Panel1.Controls.Add(Browser.WebView);
+                InitFilterUrls();
             }
             catch (Exception ex)
             {

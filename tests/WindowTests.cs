@@ -71,10 +71,10 @@ namespace Obsalin.Tests
         {
             var frm = Tool.Open();
             var tree = Tool.Get<TreeView>(frm, "treeTargetColumn");
-            var root = tree.Nodes.Add("Targets");
+            Tool.Call(tree, "OnDoubleClick", EventArgs.Empty);
+            var root = tree.Nodes[0];
             root.Nodes.Add(new TreeNode("a") { Tag = new LeadTarget("'a1'", "a", "", "", ""), Checked = true });
             root.Nodes.Add(new TreeNode("b") { Tag = new LeadTarget("b1", "b", "", "", "") });
-            tree.SelectedNode = root;
             Tool.Call(tree, "OnDoubleClick", EventArgs.Empty);
             var log = Tool.Get<AxLog>(frm, "Log").Datas;
             Assert.Contains(log, x => x.Category == "a1");
