@@ -54,7 +54,8 @@ namespace Obsalin
             Ui(() =>
             {
                 datas.Add(log);
-                list.Items.Add(Row(log)).EnsureVisible();
+                var item = list.Items.Add(Row(log));
+                if (list.Visible) item.EnsureVisible();
                 AdaPerubahan = true;
             });
             if (addToDebug) App.Debug(message, tool);
@@ -80,9 +81,11 @@ namespace Obsalin
 
         private static ListViewItem Row(Log l) => new ListViewItem(new[] { l.Time.ToString("yyyy-MM-dd HH:mm:ss"), l.Category, l.Message });
 
+        // the list is changed on the window's thread, whether or not this control has its handle yet
         private void Ui(Action a)
         {
-            if (InvokeRequired && IsHandleCreated) Invoke(a);
+            Control ui = IsHandleCreated ? this : FindForm();
+            if (ui != null && ui.IsHandleCreated && ui.InvokeRequired) ui.Invoke(a);
             else a();
         }
     }

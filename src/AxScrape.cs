@@ -137,9 +137,11 @@ namespace Obsalin
 
         private static ListViewItem Row(Lead l) => new ListViewItem(new[] { l.Name, l.Phone, l.Address, l.City, l.State, l.Price, l.Url }) { Tag = l };
 
+        // the list is changed on the window's thread, whether or not this control has its handle yet
         private void Ui(Action a)
         {
-            if (InvokeRequired && IsHandleCreated) Invoke(a);
+            Control ui = IsHandleCreated ? this : FindForm();
+            if (ui != null && ui.IsHandleCreated && ui.InvokeRequired) ui.Invoke(a);
             else a();
         }
     }

@@ -465,6 +465,7 @@ namespace Obsalin
                 IsDebug.Checked = Session.IsDebug;
 
                 step = 3;
+                MainContainer.Orientation = Orientation.Horizontal;
                 uiPanel3.Dock = DockStyle.Top;
                 uiPanel3.Controls.Add(BtnResetProses);
                 uiPanel3.Controls.Add(BtnClearUser);

@@ -189,6 +189,7 @@ const DATA_HOUSE_ORIGINALS = GetOrCreateStructure_" + name + "(" + JsonConvert.S
                     Session.IsStopScroll = false;
 
                     Session.Targets = new List<LeadTarget>();
+                    ShowTargets();
                     Session.Logs = new List<Log>();
                     Session.Results = new List<Lead>();
 

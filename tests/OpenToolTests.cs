@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,6 +15,9 @@ namespace Obsalin.Tests
             Assert.Same(Tool.Get<TabPage>(frm, "TabResultPage"), Tool.Get<AxScrape>(frm, "Result").Parent);
             Assert.Same(Tool.Get<SplitContainer>(frm, "MainContainer").Panel1, Tool.Get<AxBrowser>(frm, "Browser").WebView.Parent);
             Assert.True(Tool.Get<Control>(frm, "BtnProses").Enabled);
+            var buttons = new[] { "BtnProses", "BtnActions", "BtnContinue", "BtnExportToExcel", "BtnOtherOptions" }.Select(b => Tool.Get<Control>(frm, b)).Where(b => b.Visible).Select(b => b.Bounds).ToList();
+            Assert.DoesNotContain(buttons, a => buttons.Any(b => a != b && a.IntersectsWith(b)));
+            Assert.True(buttons.Max(b => b.Right) <= Tool.Get<TabPage>(frm, "TabProcess").ClientSize.Width);
             Assert.Contains(Tool.Get<AxLog>(frm, "Log").Datas, x => x.Category == "Setup");
             frm.Close();
         }

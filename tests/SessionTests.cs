@@ -49,11 +49,13 @@ namespace Obsalin.Tests
             var frm = Tool.Open();
             Tool.Get<AppSession>(frm, "Session").IsProcessing = true;
             Tool.Get<AppSession>(frm, "Session").Results.Add(new Lead { ExtId = "1" });
+            Tool.Get<AppSession>(frm, "Session").Targets.Add(new LeadTarget { Name = "old" });
             frm.Close();
             Dialogs.Answer("No");
             frm = Tool.Open(fresh: false);
             Assert.True(Tool.Pump(() => Tool.Get<AppSession>(frm, "Session").Results.Count == 0));
             Assert.False(Tool.Get<Button>(frm, "BtnContinue").Visible);
+            Assert.Empty(Tool.Get<TreeView>(frm, "treeTargetColumn").Nodes[0].Nodes);
             frm.Close();
         }
     }

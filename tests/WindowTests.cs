@@ -34,6 +34,26 @@ namespace Obsalin.Tests
         }
 
         [Fact]
+        public void LogRowsAndLeadsFromAWorkerAreAddedOnTheWindowThread()
+        {
+            var frm = Tool.Open();
+            var log = Tool.Get<AxLog>(frm, "Log");
+            var result = Tool.Get<AxScrape>(frm, "Result");
+            int logs = log.Datas.Count;
+            var worker = System.Threading.Tasks.Task.Run(() =>
+            {
+                frm.AddLog("from a worker", "Test");
+                result.AddData(new Lead { ExtId = "w" });
+            });
+            Assert.False(worker.Wait(1000));
+            Assert.Equal(logs, log.Datas.Count);
+            Assert.True(Tool.Pump(() => worker.IsCompleted));
+            Assert.Equal(logs + 1, log.Datas.Count);
+            Assert.Single(result.Datas);
+            frm.Close();
+        }
+
+        [Fact]
         public void SettingsResetPutsTheDefaultsBack()
         {
             var session = new AppSession("", "", new AppSettings { IntervalDetailMax = 99, Username = "me" });
