@@ -77,7 +77,7 @@ namespace Obsalin
         // The page is there as soon as it is navigated to: there is nothing to wait for.
         public Task NavigateAndWaitAsync(string url, int timeoutMs) => NavigateToAsync(url);
 
-        public string GetDocument() => "";
+        public string GetDocument() => Newtonsoft.Json.JsonConvert.DeserializeObject<string>(WebView.ExecuteScriptAsync("document.documentElement.outerHTML").Result) ?? "";
 
         // The status of the page: 200 once a navigation has been made, 0 before.
         public int GetSourceCode() => WebView.Source == null ? 0 : 200;
