@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Sunny.UI;
 using Xunit;
 
 namespace Obsalin.Tests
@@ -58,14 +59,17 @@ namespace Obsalin.Tests
             var add = Tool.Get<Button>(frm, "BtnAddList");
             var refresh = Tool.Get<Button>(frm, "BtnRefreshList");
             var file = Path.Combine(App.PathData, "实时更新数据.csv");
+            var log = Tool.Get<AxLog>(frm, "Log");
             add.Enabled = refresh.Enabled = true;
             add.PerformClick();
+            Assert.True(Tool.Pump(() => log.Datas.Count(x => x.Category == BaseConfig<CT>.Current.SaveToList) == 1));
             add.PerformClick();
-            Assert.True(Tool.Pump(() => File.Exists(file)));
+            Assert.True(Tool.Pump(() => log.Datas.Count(x => x.Category == BaseConfig<CT>.Current.SaveToList) == 2));
             Assert.Contains("House 1", File.ReadAllLines(file).Single());
             File.WriteAllText(file, "x,y,z,w,1\r\n");
             refresh.PerformClick();
-            Assert.True(Tool.Pump(() => File.ReadAllText(file).StartsWith("A.C.A,Results,")));
+            Assert.True(Tool.Pump(() => log.Datas.Exists(x => x.Category == "保存到文件")));
+            Assert.StartsWith("A.C.A,Results,", File.ReadAllText(file));
             frm.Close();
         }
     }
