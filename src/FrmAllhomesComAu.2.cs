@@ -72,7 +72,7 @@ namespace Obsalin
 					return;
 				};
 				var acak =99;
-				await Js($@"window.scrollTo(0${acak}, ${from});");
+				await Js($@"window.scrollTo(0, {from});");
 				await Task.Delay(IsLowEndPc?10000:5000);
 				from+=(IsLowEndPc?1000:2500);
 				int scrollHeight =await Js(@"document.body.scrollHeight");
@@ -172,7 +172,8 @@ namespace Obsalin
 							this.Stop("Done");
 						};return true;
 					})) Source.SetResult(true);
-				});
+					else Source.TrySetResult(true);
+				}).Unwrap().ContinueWith(t => Source.TrySetException(t.Exception.InnerExceptions), TaskContinuationOptions.OnlyOnFaulted);
 			};
 			
 			_cw.WebResourceResponseReceived +=readWebTitle;
@@ -209,6 +210,7 @@ namespace Obsalin
 						foreach (AxScrape.AddRequiredColumn a in Result.AddRequiredColumns) {
 							if (a.Column == "PRICE") {
 								a(data);
+								continue;
 							}
 							Instance(() =>
 							{
@@ -271,7 +273,8 @@ namespace Obsalin
 						_cw.WebResourceResponseReceived -=readWebTitleDetail;
 						return;
 					};
-				} catch {
+				} catch (Exception ex) {
+					AddLog($"GetDetail: {ex.Message}", "Error", true);
 					_cw.WebResourceResponseReceived -=readWebTitleDetail;
 					return;
 				};

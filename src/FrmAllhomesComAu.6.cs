@@ -42,7 +42,7 @@ namespace Obsalin
                     count++;
                     Link = Dt.Url;
 
-                    AddLog(string.Format("({0}) Detail {1} Data (ID: {2})", Sunny.UI.BaseConfig<CT>.Current.GetDetail, count, Total, Dt.Name), Module1.SERT("叇叠叨叡", 818434958), true);
+                    AddLog(string.Format("({0}) Detail {1}/{2} Data (ID: {3})", Sunny.UI.BaseConfig<CT>.Current.GetDetail, count, Total, Dt.Name), Module1.SERT("叇叠叨叡", 818434958), true);
 
                     await Browser.NavigateAndWaitAsync(Dt.Url, 30000);
 
@@ -70,7 +70,7 @@ namespace Obsalin
                     if (wlI == null)
                     {
                         AddLog($"", $"Menemukan Info Jumlah", true);
-                        return;
+                        continue;
                     }
 
                     SC = 7;
@@ -105,7 +105,7 @@ namespace Obsalin
                         CodeUsername = "";
                     }
                     var wlU = await Driver.WaitElementsSafe(CodeUsername, true, 30000);
-                    if (wlU != null)
+                    if (wlU.Length > 0)
                     {
                         Dt.Username = await wlU.First().EvaluateFunctionAsync<string>($"", wlU.First());
                     }
@@ -276,9 +276,9 @@ namespace Obsalin
                         {
                             int WaktuTungguDetail = new RandomGenerator().RandomNumber(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax);
                             ShowWaiting(WaktuTungguDetail);
-                            await Task.Delay(WaktuTungguDetail * 500);
+                            await Task.Delay(WaktuTungguDetail * 1000);
 
-                            Browser.NavigateAndWaitAsync(NextLink ?? "", 30000);
+                            await Browser.NavigateAndWaitAsync(NextLink ?? "", 30000);
                             await Task.Delay(500);
 
                             SC = 15;
@@ -417,7 +417,7 @@ namespace Obsalin
                     SC = 22;
                     int WaktuTunggu = new RandomGenerator().RandomNumber(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax);
                     ShowWaiting(WaktuTunggu);
-                    await Task.Delay(WaktuTunggu * 500);
+                    await Task.Delay(WaktuTunggu * 1000);
                 }
 
                 SC = 23;
@@ -441,7 +441,7 @@ namespace Obsalin
                 SC = 25;
                 Browser.WebView.CoreWebView2.Navigate(Link);
 
-                string ResultCounted = Sunny.UI.BaseConfig<CT>.Current.Completed.Replace("({TotalC})", ToolName);
+                string ResultCounted = Sunny.UI.BaseConfig<CT>.Current.Completed.Replace("{TotalC}", Result.Datas.Count.ToString());
 
                 AddLog(ResultCounted, Module1.SERT("丟丸丰丹", 1696288342), true);
 

@@ -75,6 +75,7 @@ namespace Obsalin
                         AddLog("", "慚慽慵慼", true);
 
                         StopScrape();
+                        return;
                     }
 
                     sile = 4;
@@ -83,6 +84,7 @@ namespace Obsalin
                     {
                         if (Session.Targets.Count < Session.TargetLimit)
                         {
+                            dr = new DataList();
                             await item.EvaluateFunctionAsync("e=>e.getAttribute('href')");
 
                             sile = 5;

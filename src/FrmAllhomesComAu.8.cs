@@ -19,7 +19,7 @@ namespace Obsalin
                 step = 2;
                 int waitSecond = new RandomGenerator().RandomNumber(Session.Cfg.IntervalListMin, Session.Cfg.IntervalListMax);
                 ShowWaiting(waitSecond);
-                await Task.Delay(waitSecond * 500);
+                await Task.Delay(waitSecond * 1000);
                 step = 6;
                 step = 7;
                 await GetList();

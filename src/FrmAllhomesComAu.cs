@@ -156,6 +156,7 @@ namespace Obsalin
                             if (Session.IsProcessing) StopScrape();
                             Log.SaveToFile();
                             SaveSession();
+                            SavingTask.Wait();
                             Invoke(new Action(() => Close()));
                         });
                         break;
@@ -164,11 +165,12 @@ namespace Obsalin
                     {
                         await Task.Factory.StartNew(() =>
                         {
-                            this.MinimizeBox = false;
+                            Invoke(new Action(() => this.MinimizeBox = false));
                             if (Session.IsProcessing) StopScrape();
                             Log.SaveToFile();
                             SaveSession();
-                            SaveToMyObsaLin();
+                            SavingTask.Wait();
+                            SaveToMyObsaLin().Wait();
                             Browser.Quit();
                             Invoke(new Action(() =>
                             {
@@ -182,11 +184,12 @@ namespace Obsalin
                     {
                         await Task.Factory.StartNew(() =>
                         {
-                            this.MinimizeBox = false;
+                            Invoke(new Action(() => this.MinimizeBox = false));
                             if (Session.IsProcessing) StopScrape();
                             Log.SaveToFile();
                             SaveSession();
-                            SaveToMyObsaLin();
+                            SavingTask.Wait();
+                            SaveToMyObsaLin().Wait();
                             Browser.Quit();
                             new AppMyTool().RunExe($"{Cfg.ToolCodeName}.exe", Account);
                             Invoke(new Action(() =>
@@ -412,6 +415,7 @@ namespace Obsalin
                 }
                 catch (Exception ex)
                 {
+                    AddLog(ex.Message, "Error", true);
                 }
             });
         }
@@ -452,7 +456,7 @@ namespace Obsalin
 
                 step = 2;
                 App.GetCols(dt, Account.Code, Account.Id, "活动设置");
-                var TypeName = Convert.ToString(GetType()).Replace("Obsalin.Form", "");
+                var TypeName = Convert.ToString(GetType()).Replace("Obsalin.Frm", "");
                 var row = dt.Rows.Cast<DataRow>().Select(dr => dr.ItemArray.Select(Convert.ToString).ToList())
                     .FirstOrDefault(x => x.Count >= 10 && x[4] == TypeName && x[2] == Account.Code && x[1] == Account.Id && x[0] == CategoryChannelId);
                 if (row is { })
@@ -616,7 +620,7 @@ namespace Obsalin
                      App.GetCols(dt, this.Account.Code, this.Account.Id, "活动设置");
 
                      var FilePath = Cfg.PathData + @"\活动设置.csv";
-                     var ToolName = Convert.ToString(GetType()).Replace("Obsalin.Form", "");
+                     var ToolName = Convert.ToString(GetType()).Replace("Obsalin.Frm", "");
                      var jsonSettings = JsonConvert.SerializeObject(Session);
                      var jsonPageInfo = JsonConvert.SerializeObject(Session.PageInfo);
 
@@ -679,7 +683,7 @@ namespace Obsalin
                      }
                  }));
         }
-        public async void SaveToMyObsaLin()
+        public async Task SaveToMyObsaLin()
         {
             await Task.Factory.StartNew(() =>
             {
@@ -720,9 +724,9 @@ namespace Obsalin
                         utilSql.SaveToCSV(NewValues, FilePath);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    return;
+                    AddLog(ex.Message, "Error", true);
                 }
             });
         }

@@ -35,7 +35,7 @@ namespace Obsalin
 
         private void Setting_DrawItem(object sender, DrawItemEventArgs e)
         {
-            var lCurrentTab = (TabPage)sender;
+            var lCurrentTab = ((TabControl)sender).TabPages[e.Index];
             int lCurrentTabIndex = e.Index;
 
             var lCurrentTabPageText = lCurrentTab.Text;

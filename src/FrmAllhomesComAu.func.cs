@@ -39,6 +39,7 @@ namespace Obsalin
         {
             Progres.Value = 0;
             Progres.Maximum = Total;
+            Progres.Value = Value;
             Progres.Visible = true;
         }
 
@@ -93,7 +94,7 @@ function GetOrCreateStructure_" + name + @"(selector) {
                 const propListRaw = propListStr.split(' ');
                 const isArray = child.matches('[data-is-array]');
                 const propList = [];
-                for (const propTypePair of Object.entries(defaultProps).concat(propListRaw.map(v => v.split(',')))) {
+                for (const propTypePair of defaultProps.concat(propListRaw.map(v => v.split(',')))) {
                     let [prop, type] = propTypePair;
                     if (!type) {
                         type = ""string"";
@@ -122,14 +123,14 @@ function GetOrCreateStructure_" + name + @"(selector) {
                     }
                 }
                 selectorStructure[propName] = { propList, sel: ']' + propName + '[', colNames };
-                retval.push({ elementNamePropName, selectorStructure, colNames, sel });
+                retval.push({ elementNamePropName, selectorStructure, colNames, sel: selector });
             }
         }
     });
     return retval;
 }
 
-const DATA_HOUSE_ORIGINALS = GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
+GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
         }
 
         //------------------------------------------------
@@ -290,7 +291,7 @@ const DATA_HOUSE_ORIGINALS = GetOrCreateStructure_" + name + "(" + JsonConvert.S
 
         private void uiButton7_Click(object sender, EventArgs e)
         {
-            var click = (TabPage)sender;
+            var click = ((Control)sender).Parent;
 
             var pnlStructCrawling = new UIPanel();
             pnlStructCrawling.Size = new System.Drawing.Size(167, 23);

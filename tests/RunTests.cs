@@ -24,6 +24,22 @@ namespace Obsalin.Tests
         }
 
         [Fact]
+        public void TheDetailPassGoesOnPastAPageItCannotRead()
+        {
+            var frm = Tool.Open();
+            var session = Tool.Get<AppSession>(frm, "Session");
+            session.Targets.Add(new LeadTarget("1", "House 1", "https://example.test/1", "", ""));
+            session.Targets.Add(new LeadTarget("2", "House 2", "https://example.test/2", "", ""));
+            session.IsProcessing = true;
+            Dialogs.Answer("OK");
+            var scrape = (System.Threading.Tasks.Task)Tool.Call(frm, "Scrape");
+            Assert.True(Tool.Pump(() => scrape.IsCompleted));
+            Assert.Equal(2, Tool.Get<AxLog>(frm, "Log").Datas.Count(x => x.Message.Contains(") Detail ")));
+            Assert.False(session.IsProcessing);
+            frm.Close();
+        }
+
+        [Fact]
         public void StopByTheUserEndsTheRun()
         {
             var frm = Tool.Open();

@@ -20,6 +20,20 @@ namespace Obsalin.Tests
             Assert.Equal("7", Tool.Get<TextBox>(frm, "LimitResults").Text);
             Assert.Equal("4", Tool.Get<AppSession>(frm, "Session").Cfg.FilterPhoneInitial);
             Assert.Single(File.ReadAllLines(Path.Combine(App.PathData, "活动设置.csv")));
+            var dt = new System.Data.DataTable();
+            App.GetCols(dt, "", "", "活动设置");
+            Assert.Equal("AllhomesComAu", dt.Rows[0][4]);
+            frm.Close();
+        }
+
+        [Fact]
+        public void TheCacheTableGetsOneRowWhateverTheTimerTicks()
+        {
+            var frm = Tool.Open();
+            Tool.Get<AppSession>(frm, "Session").Results.Add(new Lead { ExtId = "1" });
+            Tool.Get<System.Timers.Timer>(frm, "timerSaveToDb").Enabled = true;
+            Tool.Pump(() => false, 8000);
+            Assert.Single(File.ReadAllLines(Path.Combine(App.PathData, "缓存SN.csv")));
             frm.Close();
         }
 

@@ -116,6 +116,18 @@ namespace Obsalin.Tests
         }
 
         [Fact]
+        public void OtherOptionsStopsSavesAndExits()
+        {
+            var frm = Tool.Open();
+            Dialogs.Answer("停止提取后立即退出会话");
+            Tool.Get<Button>(frm, "BtnOtherOptions").PerformClick();
+            Assert.True(Tool.Pump(() => frm.IsDisposed || !frm.Visible));
+            Assert.Single(File.ReadAllLines(Path.Combine(App.PathData, "活动设置.csv")));
+            Assert.Contains(Tool.Get<AxLog>(frm, "Log").Datas, x => x.Category == "保存为文件");
+            Assert.DoesNotContain(Tool.Get<AxLog>(frm, "Log").Datas, x => x.Category.StartsWith("Config Saving"));
+        }
+
+        [Fact]
         public void OtherOptionsSavesThePageAsHtmlInLogs()
         {
             var frm = Tool.Open();
