@@ -125,6 +125,8 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug($"btnOK_Click Error status {status} - {ex.Message}", "Allhomes.Com.Auбуъ");
+                UIMessageTip.ShowError(ex.Message);
+                DialogResult = DialogResult.None;
             }
         }
 
@@ -185,7 +187,7 @@ namespace Obsalin
             string rs = "";
             try
             {
-                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(" ", "");
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("  ", " ");
 
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 
@@ -194,7 +196,7 @@ namespace Obsalin
                     string DotX = StringHelper.GetBetween(PhoneFormat.Text, "+X", "X");
                     if (!String.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var Fmts = FilterPhoneInitial.Text.Split(' ');
+                        var Fmts = FilterPhoneInitial.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                         List<string> fs = new List<string>();
                         foreach (var ph in Fmts)
                         {

@@ -16,20 +16,27 @@ namespace Obsalin.Tests
             var session = Tool.Get<AppSession>(frm, "Session");
             Dialogs.Answer("OK");
             var dlg = new FrmAllhomesComAuSetting(session);
+            bool keptOpen = false;
             dlg.Shown += (s, e) =>
             {
                 Tool.Get<TextBox>(dlg, "Password").Text = "secret";
                 Tool.Get<TextBox>(dlg, "IntervalListMin").Text = "";
                 Tool.Get<ComboBox>(dlg, "PhoneFormat").SelectedIndex = 0;
                 Tool.Get<TextBox>(dlg, "FilterPhoneInitial").Text = "4 5";
+                Tool.Get<TextBox>(dlg, "IntervalDetailMax").Text = "five";
+                Tool.Get<Button>(dlg, "btnOK").PerformClick();
+                keptOpen = dlg.DialogResult == DialogResult.None;
+                Tool.Get<TextBox>(dlg, "IntervalDetailMax").Text = "";
             };
             dlg.ShowDialog();
+            Assert.True(keptOpen);
             Assert.True(dlg.IsOK);
             Assert.Equal(10, session.Cfg.IntervalListMin);
-            Assert.Equal("45", session.Cfg.FilterPhoneInitial);
+            Assert.Equal(5, session.Cfg.IntervalDetailMax);
+            Assert.Equal("4 5", session.Cfg.FilterPhoneInitial);
             Assert.NotEqual("secret", session.Cfg.Password);
             Assert.Equal("secret", session.Cfg.Password.DecryptRSA(""));
-            Assert.StartsWith("45XXXXXXXXX", Tool.Get<Label>(dlg, "FilterPhoneInitialInfo").Text);
+            Assert.StartsWith("4XXXXXXXXX ✔ 5XXXXXXXXX 做", Tool.Get<Label>(dlg, "FilterPhoneInitialInfo").Text);
             frm.Close();
         }
 

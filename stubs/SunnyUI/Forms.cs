@@ -47,7 +47,8 @@ public class UIForm : Form
 // A form with OK and Cancel below its content; IsOK is true only when OK closed it.
 public class UIEditForm : UIForm
 {
-    protected Button btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK };
+    protected Button btnOK = new OkButton { Text = "OK" };
+    private DialogResult? pending;
     private Panel pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 44 };
 
     public UIEditForm()
@@ -69,6 +70,31 @@ public class UIEditForm : UIForm
         // docked first, so content docked Fill by the subclass stays above the buttons
         pnlButtons.SendToBack();
         base.OnLoad(e);
+    }
+
+    // As in WinForms, DialogResult is OK while OK's Click handlers run, and one that sets it back to
+    // None keeps the form open (Mono closes a dialog as soon as its DialogResult is set).
+    public new DialogResult DialogResult
+    {
+        get => pending ?? base.DialogResult;
+        set
+        {
+            if (pending != null) pending = value;
+            else base.DialogResult = value;
+        }
+    }
+
+    private class OkButton : Button
+    {
+        protected override void OnClick(EventArgs e)
+        {
+            var form = (UIEditForm)FindForm();
+            form.pending = DialogResult.OK;
+            base.OnClick(e);
+            var result = form.pending.Value;
+            form.pending = null;
+            form.DialogResult = result;
+        }
     }
 }
 
