@@ -25,7 +25,6 @@ namespace Obsalin
 
         //---------------------------------------------------------------
 
-        // 8. 
 
         private async void timerClick_Tick(object sender, EventArgs e)
         {
@@ -42,7 +41,6 @@ namespace Obsalin
             var lCurTabTextBounds = e.Graphics.MeasureString(lCurrentTabPageText, lCurrentTab.Font);
         }
 
-        // 17
         private async void btnTilanjutkan_Click(object sender, EventArgs e)
         {
             IsCriticalLoopRunning = true;
@@ -75,7 +73,6 @@ namespace Obsalin
 
 
         //------------------------------------------------------------------------------------------
-        // 23.
         // menampilkan Informasi / log proses
         private void AxLogs_LoadTable(object sender, EventArgs e)
         {

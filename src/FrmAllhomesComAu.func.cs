@@ -23,7 +23,6 @@ namespace Obsalin
 
         //------------------------------------------------------------------------------------------
 
-        // 8.
 
         // animasi proses " Ditemukan . . . "
         public void ShowWaiting(string text, int inSecond)
@@ -45,7 +44,6 @@ namespace Obsalin
 
         //------------------------------------------------
 
-        // 9.
         // animasi proses
         private async void clock_tick(object sender, EventArgs e)
         {
@@ -145,7 +143,6 @@ GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
 
         //---------------------------------
 
-        // 29
 
         private async Task RunAutomation()
         {
@@ -221,7 +218,6 @@ GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
 
         //------------------------------------------------
 
-        // 35
 
         private async Task action123(
             dynamic value, Account acc, string asd)
@@ -249,13 +245,11 @@ GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
 
         //-----------------------------------------
 
-        // 36
 
         private void TabTarget_CheckedChanged(object sender, EventArgs e)
         {
         }
 
-        // 37
         // delete
 
         private void HapusUlangToolStripMenuItem_Click(object sender, EventArgs e)
@@ -272,7 +266,6 @@ GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
 
         //------------------------------------------------
 
-        // 40
 
         private async void semuaAboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -280,14 +273,12 @@ GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
 
         //--------------------------------------
 
-        // 41
         private void BtnCookies_Click(object sender, EventArgs e)
         {
         }
 
         //--------------------------------------------------------------------------
 
-        // 44
 
         private void uiButton7_Click(object sender, EventArgs e)
         {
@@ -336,7 +327,6 @@ GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
         }
 
 
-        // 48
 
         private void OperasiSusunan(string item)
         {
