@@ -26,7 +26,7 @@ namespace Obsalin
 
         public event EventHandler<string> OpenUrl;
         public event LeadEventHandler HomeMouseClick;
-        public event LeadEventHandler HomeCliclked;
+        public event LeadEventHandler HomeClicked;
         public event TabResultEventHandler _TabResult;
         public event TabResultEventHandler _PilihSemua;
 
@@ -50,7 +50,7 @@ namespace Obsalin
             };
             list.ContextMenuStrip = new ContextMenuStrip();
             list.ContextMenuStrip.Items.Add("Add", null, (s, e) => Raise(HomeMouseClick, e));
-            list.ContextMenuStrip.Items.Add("Remove", null, (s, e) => Raise(HomeCliclked, e));
+            list.ContextMenuStrip.Items.Add("Remove", null, (s, e) => Raise(HomeClicked, e));
             list.ContextMenuStrip.Items.Add("Select all", null, (s, e) =>
             {
                 foreach (ListViewItem i in list.Items) i.Selected = true;

@@ -26,7 +26,7 @@ namespace Obsalin
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponent2()
+        private void InitializeFrame()
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmAllhomesComAu));
@@ -328,7 +328,7 @@ namespace Obsalin
             this.BtnResetProses.Style = Sunny.UI.UIStyle.Blue;
             this.BtnResetProses.TabIndex = 268;
             this.BtnResetProses.Text = "Reset Proses";
-            this.BtnResetProses.Click += new System.EventHandler(this.uiSymbolButton1_Click);
+            this.BtnResetProses.Click += new System.EventHandler(this.BtnResetProses_Click);
             // 
             // panel1
             // 
@@ -409,7 +409,7 @@ this.Setting.ImageIndex = 2;
             this.btnSettings.Name = "btnSettings";
             this.btnSettings.Size = new System.Drawing.Size(86, 28);
             this.btnSettings.Text = "Settings";
-            this.btnSettings.Click += new System.EventHandler(this.BtnSetting_Click_1);
+            this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
             // 
             // OpenInfo
             // 

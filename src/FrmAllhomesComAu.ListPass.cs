@@ -19,9 +19,9 @@ namespace Obsalin
 {
     public partial class FrmAllhomesComAu : FrmWithCallBack
     {
-        private async Task ScrapePage2()
+        private async Task ScrapeList()
         {
-            int sile = 0;
+            int step = 0;
 
             var dr = new DataList();
 
@@ -31,7 +31,7 @@ namespace Obsalin
                 {
                     await Task.Delay(5000);
 
-                    sile = 2;
+                    step = 2;
 
                     if (IsDevelopment)
                     {
@@ -54,21 +54,21 @@ namespace Obsalin
                         StopScrape();
                         return;
                     }
-                    sile = 3;
+                    step = 3;
 
                     if (IsDevelopment)
                     {
                         App.IsiListKode(ToolId, 197, @"", "");
                     }
 
-                    var other = App.ProsesCode(ToolId, "");
+                    var childPath = App.ProsesCode(ToolId, "");
 
-                    if (other.IsNullOrEmpty())
+                    if (childPath.IsNullOrEmpty())
                     {
-                        other = "";
+                        childPath = "";
                     }
 
-                    var children = await results.XPathAsync(other);
+                    var children = await results.XPathAsync(childPath);
 
                     if (children.Length == 0)
                     {
@@ -78,7 +78,7 @@ namespace Obsalin
                         return;
                     }
 
-                    sile = 4;
+                    step = 4;
 
                     foreach (var item in children)
                     {
@@ -87,18 +87,18 @@ namespace Obsalin
                             dr = new DataList();
                             await item.EvaluateFunctionAsync("e=>e.getAttribute('href')");
 
-                            sile = 5;
+                            step = 5;
 
                             if (IsDevelopment)
                             {
                                 App.IsiListKode(ToolId, 197, @"", "");
                                 App.IsiListKode(ToolId, 197, @"", "");
                             }
-                            var dri = App.ProsesCode(ToolId, "");
+                            var namePath = App.ProsesCode(ToolId, "");
 
-                            if (dri.IsNullOrEmpty())
+                            if (namePath.IsNullOrEmpty())
                             {
-                                dri = "";
+                                namePath = "";
                             }
                             var urlPath = App.ProsesCode(ToolId, "ퟝ\uD7FFퟮퟖퟳퟩퟮퟅퟏퟨퟶ");
 
@@ -106,12 +106,12 @@ namespace Obsalin
                             {
                                 urlPath = "";
                             }
-                            var driversList = await item.XPathAsync(dri);
+                            var nameList = await item.XPathAsync(namePath);
                             var urlList = await item.XPathAsync(urlPath);
 
-                            if (driversList.Length > 0)
+                            if (nameList.Length > 0)
                             {
-                                dr.Name = await driversList[0].EvaluateFunctionAsync<string>(@"watas", driversList[0]);
+                                dr.Name = await nameList[0].EvaluateFunctionAsync<string>(@"watas", nameList[0]);
                             }
 
                             if (urlList.Length != 0 && urlList[0] != null)
@@ -119,11 +119,11 @@ namespace Obsalin
                                 dr.Url = await urlList[0].EvaluateFunctionAsync<string>(@"watas", urlList[0]);
                             }
 
-                            sile = 7;
+                            step = 7;
 
                             if (string.IsNullOrEmpty(dr.Url) == false)
                             {
-                                sile = 8;
+                                step = 8;
 
                                 var extId = new Uri(dr.Url).Segments.Last().Trim('/');
 
@@ -136,14 +136,14 @@ namespace Obsalin
                     }
 
                     #region PAGING
-                    sile = 9;
+                    step = 9;
 
                     if (Session.IsDebug)
                     {
                         AddLog(string.Format("", Session.Page, children.Length, Session.Targets.Count), "鴜鴻鴳鴺", true);
                     }
 
-                    sile = 11;
+                    step = 11;
 
                     if (Session.Targets.Count < Session.TargetLimit)
                     {
@@ -159,17 +159,17 @@ namespace Obsalin
                             pagination1 = "ƜƜǀǃǒǝǨǳǗǒǇǒƞǇǖǀǇǚǗƎƔǃǒǔǚǝǒǇǜǁƞǃǒǔǖƞǑǆǇǇǜǝƔǮ";
                         }
 
-                        sile = 12;
+                        step = 12;
 
                         var nextButton = await Driver.FindElementSafe(pagination1, true);
 
                         if (nextButton != null)
                         {
-                            sile = 13;
+                            step = 13;
 
                             var next = await nextButton.EvaluateFunctionAsync<string>(@"e => e.textContent", nextButton);
 
-                            sile = 14;
+                            step = 14;
 
                             var pg = int.Parse(next) + 1;
                             next = pg.ToString();
@@ -179,32 +179,32 @@ namespace Obsalin
                                 App.IsiListKode(ToolId, 197, @"", "" + next + "圛坡");
                             }
 
-                            sile = 15;
+                            step = 15;
 
-                            var one = App.ProsesCode(ToolId, "");
+                            var pageSelector = App.ProsesCode(ToolId, "");
 
-                            if (one.IsNullOrEmpty())
+                            if (pageSelector.IsNullOrEmpty())
                             {
-                                one = "" + next + "ឳ៉";
+                                pageSelector = "" + next + "ឳ៉";
                             }
-                            else if (one.Contains(@""))
+                            else if (pageSelector.Contains(@""))
                             {
-                                one = one.Replace(@"", next);
+                                pageSelector = pageSelector.Replace(@"", next);
                             }
 
-                            var pagin = await Driver.FindElementSafe(one != null ? one : "", true);
+                            var pageLink = await Driver.FindElementSafe(pageSelector != null ? pageSelector : "", true);
 
-                            if (pagin != null)
+                            if (pageLink != null)
                             {
-                                sile = 16;
+                                step = 16;
 
-                                await pagin.EvaluateFunctionAsync("e=>e.scrollIntoView" + "({ behavior: 'smooth' })");
+                                await pageLink.EvaluateFunctionAsync("e=>e.scrollIntoView" + "({ behavior: 'smooth' })");
 
-                                var sic = new RandomGenerator().RandomNumber(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
+                                var waitSecond = new RandomGenerator().RandomNumber(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
 
-                                await Task.Delay(sic * 3000);
+                                await Task.Delay(waitSecond * 3000);
 
-                                await pagin.EvaluateFunctionAsync("૯પષ\u0AB4પ૯ત૩૦ૣ૩ૡઢણ");
+                                await pageLink.EvaluateFunctionAsync("૯પષ\u0AB4પ૯ત૩૦ૣ૩ૡઢણ");
 
                                 Session.Page += 1;
 
@@ -225,7 +225,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                AddLog($"{sile}:{ex.Message}", "Ⴎ႙႙ႄ႙", true);
+                AddLog($"{step}:{ex.Message}", "Ⴎ႙႙ႄ႙", true);
             }
         }
     }

@@ -93,14 +93,14 @@ namespace Obsalin
 			TaskCompletionSource<bool> Source = new TaskCompletionSource<bool>();
 			int GetListCounter =0;
 			
-			void readWebTitle(object sender,CoreWebView2WebResourceResponseReceivedEventArgs args)
+			void readListPage(object sender,CoreWebView2WebResourceResponseReceivedEventArgs args)
 			{
 				if (Abort || IsOverload() || this.Stopped || GetListCounter == 3 || this.ProcessHadFinish) {
 					Source.TrySetResult(true);
 					return;
 				};
 				GetListCounter++;
-				_cw.WebResourceResponseReceived -= readWebTitle;
+				_cw.WebResourceResponseReceived -= readListPage;
 				Task.Delay(6843)
 				.ContinueWith(async x =>
 				{
@@ -110,7 +110,7 @@ namespace Obsalin
 					};
 					if (error != null) error("1");
 					string html	=await Js(@"document.body.innerHTML");
-					IEnumerable<webrseqt> res =savetos(html);
+					IEnumerable<ListingLink> res =ReadListings(html);
 					if (Stopped || Abort || ProcessHadFinish) {
 						Source.TrySetResult(true);
 						return;
@@ -176,19 +176,19 @@ namespace Obsalin
 				}).Unwrap().ContinueWith(t => Source.TrySetException(t.Exception.InnerExceptions), TaskContinuationOptions.OnlyOnFaulted);
 			};
 			
-			_cw.WebResourceResponseReceived +=readWebTitle;
+			_cw.WebResourceResponseReceived +=readListPage;
 			return Source.Task;
 		}
 		
 		public void GetDetail()
 		{
-			_cw.WebResourceResponseReceived +=readWebTitleDetail;
-			async void readWebTitleDetail(object sender,CoreWebView2WebResourceResponseReceivedEventArgs args)
+			_cw.WebResourceResponseReceived +=readDetailPage;
+			async void readDetailPage(object sender,CoreWebView2WebResourceResponseReceivedEventArgs args)
 			{
 				if (Abort || IsOverload() || DetailHadFinish||Stopped) {
-					_cw.WebResourceResponseReceived -=readWebTitleDetail; return;
+					_cw.WebResourceResponseReceived -=readDetailPage; return;
 				};
-				if (error != null) error("GetDetail:readWebTitleDetail");
+				if (error != null) error("GetDetail:readDetailPage");
 				var req =args.Request;
 				var res =args.Response;
 				MemoryStream ms =new MemoryStream();
@@ -197,14 +197,14 @@ namespace Obsalin
 				};
 				string html = Encoding.UTF8.GetString(ms.ToArray());
 				if (detailinp.parse.fn is null) {
-					_cw.WebResourceResponseReceived -=readWebTitleDetail; return;
+					_cw.WebResourceResponseReceived -=readDetailPage; return;
 				};
 				try {
 					TAHomesFamilyDetailInput data =JsonConvert.DeserializeObject<TAHomesFamilyDetailInput>(detailinp.fn(detailinp.parse,html));
 					bool added =(bool)Invoke(() =>
 					{
 						if (Abort||Stopped||DetailHadFinish||this == null||Result == null||Result.InvokeRequired||IsOverload()) {
-							_cw.WebResourceResponseReceived -=readWebTitleDetail;
+							_cw.WebResourceResponseReceived -=readDetailPage;
 							return false;
 						};
 						foreach (AxScrape.AddRequiredColumn a in Result.AddRequiredColumns) {
@@ -270,16 +270,16 @@ namespace Obsalin
 						return true;
 					});
 					if(!added) {
-						_cw.WebResourceResponseReceived -=readWebTitleDetail;
+						_cw.WebResourceResponseReceived -=readDetailPage;
 						return;
 					};
 				} catch (Exception ex) {
 					AddLog($"GetDetail: {ex.Message}", "Error", true);
-					_cw.WebResourceResponseReceived -=readWebTitleDetail;
+					_cw.WebResourceResponseReceived -=readDetailPage;
 					return;
 				};
 				if (DetailCounter==3) {
-					_cw.WebResourceResponseReceived -=readWebTitleDetail; return;
+					_cw.WebResourceResponseReceived -=readDetailPage; return;
 				};
 				new Thread(() =>
 				{
@@ -288,7 +288,7 @@ namespace Obsalin
 						if (!Abort&&!DetailHadFinish&&!Stopped&&!IsOverload()) {
 							DetailCounter++;
 						} else {
-							_cw.WebResourceResponseReceived -=readWebTitleDetail;
+							_cw.WebResourceResponseReceived -=readDetailPage;
 							return;
 						};
 					});
@@ -300,7 +300,7 @@ namespace Obsalin
 				}){
 					IsBackground =true
 				}.Start();
-				_cw.WebResourceResponseReceived -=readWebTitleDetail;
+				_cw.WebResourceResponseReceived -=readDetailPage;
 			};
 		}
 		

@@ -50,7 +50,7 @@ namespace Obsalin
                 Invoke(new Action(() => ShowProgressBar(Session.TargetLimit, 0)));
                 ShowWaiting(5);
                 AddLog(BaseConfig<CT>.Current.GetList, "Info");
-                await ScrapePage2();
+                await ScrapeList();
                 Invoke(new Action(ShowTargets));
                 step = 2;
                 if (Session.IsProcessing) await Scrape();
@@ -148,9 +148,9 @@ namespace Obsalin
 
         private async Task<dynamic> Js(string script) => Newtonsoft.Json.JsonConvert.DeserializeObject(await Browser.WebView.ExecuteScriptAsync(script));
 
-        private IEnumerable<webrseqt> savetos(string html) => Enumerable.Empty<webrseqt>();
+        private IEnumerable<ListingLink> ReadListings(string html) => Enumerable.Empty<ListingLink>();
 
-        private void AddToList(webrseqt item, int id)
+        private void AddToList(ListingLink item, int id)
         {
             Session.Targets.Add(new LeadTarget(Convert.ToString(id), item.Name, item.Url, ToolCode, Session.SearchKeyword));
         }
@@ -159,7 +159,7 @@ namespace Obsalin
     /// <summary>
     /// One listing that the list pass read from a result page.
     /// </summary>
-    public class webrseqt
+    public class ListingLink
     {
         public string Name { get; set; }
         public string Url { get; set; }

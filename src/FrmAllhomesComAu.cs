@@ -50,7 +50,7 @@ namespace Obsalin
 
         public FrmAllhomesComAu(Account account, object frmMenu)
         {
-            InitializeComponent2();
+            InitializeFrame();
             InitializeComponent();
             SetupForm(account, (dynamic)frmMenu);
         }
@@ -508,7 +508,7 @@ namespace Obsalin
                 timerSaveToDb.Elapsed += OnTimerSaveToDb;
                 Result.OpenUrl += OnResultOpenUrl;
                 Result.HomeMouseClick += PilihLead_HomeMouseClick;
-                Result.HomeCliclked += PilihLead_HomeCliclked;
+                Result.HomeClicked += PilihLead_HomeClicked;
                 Result._TabResult += tabResult__TabResult;
                 Result._PilihSemua += tabResult__PilihSemua;
                 FormClosing += FrmAllhomesComAu_FormClosing;

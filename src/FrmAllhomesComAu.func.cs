@@ -219,21 +219,21 @@ GetOrCreateStructure_" + name + "(" + JsonConvert.SerializeObject(sel) + @");");
         //------------------------------------------------
 
 
-        private async Task action123(
-            dynamic value, Account acc, string asd)
+        private async Task InvokeCallBack(
+            dynamic callBack, Account acc, string text)
         {
-            await value(new FrmWithCallBack(),
+            await callBack(new FrmWithCallBack(),
                 acc,
-                asd);
+                text);
         }
 
         //------------------------------------------------
 
         private void BtnClearUser_Click(object sender, EventArgs e)
         {
-            var dh1 = ShowAskDialog("Logout User", $"Anda yakin ingin logout user {Account.Name} dengan email {Account.Email} ?", UIStyle.Red, false);
+            var logout = ShowAskDialog("Logout User", $"Anda yakin ingin logout user {Account.Name} dengan email {Account.Email} ?", UIStyle.Red, false);
 
-            if (dh1)
+            if (logout)
             {
                 Close();
             }
