@@ -11,15 +11,12 @@ namespace Obsalin
         public string SearchKeyword { get; set; }
         public string Category { get; set; }
         public int TargetLimit { get; set; } = 10;
-        /// <summary>
-        /// 0 != 0 is always false, so every flag starts off.
-        /// </summary>
-        public bool IsDebug { get; set; } = 0 != 0;
-        public bool IsLoadImage { get; set; } = 0 != 0;
+        public bool IsDebug { get; set; }
+        public bool IsLoadImage { get; set; }
         public int Page { get; set; } = 1;
         public int ScrollKe { get; set; } = 1;
-        public bool IsProcessing { get; set; } = 0 != 0;
-        public bool IsStopScroll { get; set; } = 0 != 0;
+        public bool IsProcessing { get; set; }
+        public bool IsStopScroll { get; set; }
         public AppSettings Cfg { get; set; }
         public List<LeadTarget> Targets { get; set; }
         public List<Lead> Results { get; set; }

@@ -213,10 +213,10 @@ namespace Obsalin
                             string Address = await wlA[0].EvaluateFunctionAsync<string>($"", wlA[0]);
                             Dt.Address = Address;
                             Dt.Country = Module1.SERT("⎏⎻⎽⎺⎼⎯⎢⎧⎯", 483795918);
-                            var test = Address.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                            if (test.Length > 1)
+                            var addressParts = Address.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                            if (addressParts.Length > 1)
                             {
-                                string Region = test[1].Trim();
+                                string Region = addressParts[1].Trim();
                                 var StreetSpace = Region.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                                 if (StreetSpace.Length > 1)
@@ -390,7 +390,7 @@ namespace Obsalin
                             tabRes.City = 170;
                             tabRes.Address = 100;
                             tabRes.State = 130;
-                            Invoke(new Action(() => TabResView.View(tabRes, Dt)));
+                            Invoke(new Action(() => Result.View(tabRes, Dt)));
 
                             Session.LastUpdate = DateTime.Now;
                             SaveSession(false);

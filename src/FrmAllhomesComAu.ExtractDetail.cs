@@ -20,7 +20,6 @@ namespace Obsalin
                 int waitSecond = new RandomGenerator().RandomNumber(Session.Cfg.IntervalListMin, Session.Cfg.IntervalListMax);
                 ShowWaiting(waitSecond);
                 await Task.Delay(waitSecond * 1000);
-                step = 6;
                 step = 7;
                 await GetList();
                 int targetCount = Session.Targets.Count;

@@ -71,7 +71,6 @@ namespace Obsalin
 				if (Abort || IsOverload()) {
 					return;
 				};
-				var acak =99;
 				await Js($@"window.scrollTo(0, {from});");
 				await Task.Delay(IsLowEndPc?10000:5000);
 				from+=(IsLowEndPc?1000:2500);

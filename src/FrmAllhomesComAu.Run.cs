@@ -17,7 +17,7 @@ namespace Obsalin
     {
         private readonly ToolConfig Cfg = new ToolConfig();
         private readonly DataTable dt = new DataTable();
-        private DrRow b = new DrRow();
+        private DrRow RowToSave = new DrRow();
         private Stopwatch Watcher = new Stopwatch();
         private string ProfilePath = "Profile";
         public double LoadingPageSpeed = 1;
@@ -33,9 +33,7 @@ namespace Obsalin
         private Task SavingTask = Task.CompletedTask;
 
         private string CategoryChannelId => Convert.ToString(ToolId);
-        private Microsoft.Web.WebView2.WinForms.WebView2 BrowserView => Browser.WebView;
         private CoreWebView2 _cw => Browser?.WebView.CoreWebView2;
-        private AxScrape TabResView => Result;
         private bool Stopped => !Session.IsProcessing;
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace Obsalin
         {
             InitializeFrame();
             InitializeComponent();
-            SetupForm(account, (dynamic)frmMenu);
+            SetupForm(account, frmMenu);
         }
 
         private void BtnProses_Click(object sender, EventArgs e)
@@ -74,9 +74,9 @@ namespace Obsalin
 
                 if (Result.MaxIndex < Cfg.ChunkSize)
                 {
-                    Session.Target -= Convert.ToInt32(Result.MaxIndex);
-                    Session.TargetLimit -= Convert.ToInt32(Result.MaxIndex);
-                    Session.From += Convert.ToInt32(Result.MaxIndex);
+                    Session.Target -= Result.MaxIndex;
+                    Session.TargetLimit -= Result.MaxIndex;
+                    Session.From += Result.MaxIndex;
                 }
                 else
                 {
@@ -126,7 +126,6 @@ namespace Obsalin
         }
         private async void BtnOtherOptions_Click(object sender, EventArgs e)
         {
-            Sunny.UI.UIButton btnOtherOptions = (sender as Sunny.UI.UIButton);
             UIMessageOptions UIOptions = new UIMessageOptions(Sunny.UI.UILocalize.ProcessOptions,
                 "", Sunny.UI.ToolTipText.Instance.Information);
             UIOptions.Button1Text = "终止会话(不保存数据)";
@@ -305,7 +304,7 @@ namespace Obsalin
                     TimerWaiting.Interval = (int)(Session.LoadingPageSpeed * 1000);
                 Waiting.Update(" " + Session.MsgWaitingForDataLoaded);
 
-                if (Convert.ToInt32(Result.RowCount - 1) >= Session.TargetLimit)
+                if (Result.RowCount - 1 >= Session.TargetLimit)
                     TimerWaiting.Enabled = false;
 
                 MainContainer.Text = Waiting.Text;
@@ -326,12 +325,10 @@ namespace Obsalin
 
             await Task.Factory.StartNew(() =>
             {
-                int SourceCode;
                 var str = new List<string>();
                 try
                 {
-                    SourceCode = 0;
-                    SourceCode = Browser.GetSourceCode();
+                    int SourceCode = Browser.GetSourceCode();
                     AddLog("Browser", $"扫描List {SourceCode} (浏览器已准备就绪)");
                     if (Browser.IsBusy) return;
 
@@ -350,9 +347,6 @@ namespace Obsalin
                         Invoke(new Action(() => LimitResults.Text = "1"));
                         return;
                     }
-
-                    SourceCode = 0;
-
                 }
                 catch (Exception ex)
                 {
@@ -392,11 +386,6 @@ namespace Obsalin
                         }
                     }
 
-                    var Hints = Driver.QuerySelectors("div.nbsp");
-
-                    UIButton FINALActionButton = BtnProses;
-
-                    var btns = Driver.QuerySelectors("servlets-compareButton");
                     HandleOnNextPage();
 
                     var urlss = Driver.Network.Requests.Where(x => x.Source.Contains(UrlUtama)).OrderBy(x => x.StartTime).ToArray();
@@ -409,7 +398,7 @@ namespace Obsalin
 
                     Thread.Sleep(3000);
 
-                    Invoke(new Action(() => FINALActionButton.RectColor = Sunny.UI.UIColor.Success));
+                    Invoke(new Action(() => BtnProses.RectColor = Sunny.UI.UIColor.Success));
 
 
                 }
@@ -569,12 +558,11 @@ namespace Obsalin
         {
             await Task.Factory.StartNew(() =>
             {
-                UIButton StartButton = BtnProses;
                 Invoke(new Action(() =>
                 {
                     Session.IsProcessing = true;
-                    StartButton.Text = Sunny.UI.BaseConfig<CT>.Current.ActionStop;
-                    StartButton.RectColor = Sunny.UI.UIColor.Red;
+                    BtnProses.Text = Sunny.UI.BaseConfig<CT>.Current.ActionStop;
+                    BtnProses.RectColor = Sunny.UI.UIColor.Red;
                 }));
                 Task.Factory.StartNew(() => this.Start());
             });
@@ -585,10 +573,9 @@ namespace Obsalin
             {
                 try
                 {
-                    UIButton StartButton = BtnProses;
                     Session.IsProcessing = false;
-                    StartButton.Text = Sunny.UI.BaseConfig<CT>.Current.ActionStart;
-                    StartButton.RectColor = Sunny.UI.UIColor.Primary;
+                    BtnProses.Text = Sunny.UI.BaseConfig<CT>.Current.ActionStart;
+                    BtnProses.RectColor = Sunny.UI.UIColor.Primary;
                 }
                 catch { }
             }));
@@ -639,7 +626,7 @@ namespace Obsalin
 
                      var row = rows.FirstOrDefault();
                      int index = 0;
-                     b.Initiate(new List<string>());
+                     RowToSave.Initiate(new List<string>());
 
                      if (row is { })
                      {
@@ -648,7 +635,7 @@ namespace Obsalin
                              if (index == 0)
                              {
                                  row2.Values[5] = GetCategoryName(Category.Text);
-                                 b = row2;
+                                 RowToSave = row2;
                              }
                              else
                              {
@@ -658,8 +645,8 @@ namespace Obsalin
                              index++;
                          }
 
-                         b.Values[3] = jsonSettings;
-                         if (SaveData) b.Values[9] = jsonPageInfo;
+                         RowToSave.Values[3] = jsonSettings;
+                         if (SaveData) RowToSave.Values[9] = jsonPageInfo;
 
                          DateTime utcDate = DateTime.UtcNow;
                          TimeZoneInfo cstZone = TimeZoneInfo.FindSystemTimeZoneById(Environment.OSVersion.Platform == PlatformID.Win32NT ? "AUS Eastern Standard Time" : "Australia/Sydney");
@@ -667,11 +654,11 @@ namespace Obsalin
                          // output DateTime at timezone
                          DateTime cstTime = TimeZoneInfo.ConvertTime(utcDate, cstZone);
 
-                         if (SaveData) b.Values[6] = cstTime.ToString(ObsalinExtension.ForSorting);
+                         if (SaveData) RowToSave.Values[6] = cstTime.ToString(ObsalinExtension.ForSorting);
                      }
                      else
                      {
-                         NewValues.Add(b.Initiate(new[] { CategoryChannelId, Account.Id, Account.Code, jsonSettings, ToolName, GetCategoryName(Category.Text), "", "", "", jsonPageInfo }));
+                         NewValues.Add(RowToSave.Initiate(new[] { CategoryChannelId, Account.Id, Account.Code, jsonSettings, ToolName, GetCategoryName(Category.Text), "", "", "", jsonPageInfo }));
                      }
                          utilSql.CsvToSql(NewValues);
                          this.AddLog("行", "保存为文件", bold: true);
@@ -705,19 +692,14 @@ namespace Obsalin
                     if (!HasCategoryId && HasResult)
                     {
 
-                        b.Initiate(Enumerable.Empty<string>())
+                        RowToSave.Initiate(Enumerable.Empty<string>())
                                 .WithValue("Allhomes.com.au")
                                 .WithValue(CategoryChannelId)
                                 .WithValue("Category")
                                 .WithValue(Account.Code)
                                 .WithValue(Account.Id);
-                        b.Values[0] = "Allhomes.com.au";
-                        b.Values[1] = CategoryChannelId;
-                        b.Values[2] = "Category";
-                        b.Values[3] = Account.Code;
-                        b.Values[4] = Account.Id;
 
-                        NewValues.Add(b);
+                        NewValues.Add(RowToSave);
 
                         utilSql.CsvToSql(NewValues);
                         AddLog("行", "保存到文件", bold: true);
@@ -735,7 +717,6 @@ namespace Obsalin
             await Task.Factory.StartNew(() =>
              {
 
-                 var random = new Random();
                  var NewLv = new Sunny.UI.UIListView();
 
                  foreach (var d in Session.Results.Where(x => !x.Url.IsEmpty()))
